@@ -1,0 +1,12 @@
+/*
+ * The turn direction of three points: clockwise, counterclockwise or collinear.
+ */
+namespace Poly2Tri
+{
+	public enum Orientation
+	{
+		CW,
+		CCW,
+		Collinear
+	}
+}
