@@ -43,11 +43,14 @@ public static class Program {
 		var parca = satir.Split ('#') [0].Split (' ', StringSplitOptions.RemoveEmptyEntries);
 		if (parca.Length == 0)
 			return false;
+		if (parca.Length == 1)
+			parca = new[] { parca [0], "" };
 		int kareler = 1;
 		var araba = GameObject.FindWithTag ("araba");
 		switch (parca [0]) {
 		case "wait":
-			kareler = (int)Math.Round (float.Parse (parca [1], CultureInfo.InvariantCulture) / kare);
+			if (SayiOku (parca, out var saniye))
+				kareler = (int)Math.Round (saniye / kare);
 			break;
 		case "down":
 		case "up":
@@ -82,7 +85,8 @@ public static class Program {
 
 	static void Fizik (GameObject araba, string[] parca) {
 		if (parca [0] == "speed") {
-			araba.GetComponent<Rigidbody2D> ().velocity = new Vector2 (float.Parse (parca [1], CultureInfo.InvariantCulture), 0);
+			if (SayiOku (parca, out var hiz))
+				araba.GetComponent<Rigidbody2D> ().velocity = new Vector2 (hiz, 0);
 		} else if (parca [0] == "enter") {
 			var diger = GameObject.FindWithTag (parca [1]);
 			if (diger == null)
@@ -96,15 +100,18 @@ public static class Program {
 		}
 	}
 
+	static bool SayiOku (string[] parca, out float sayi) {
+		if (float.TryParse (parca [1], NumberStyles.Float, CultureInfo.InvariantCulture, out sayi))
+			return true;
+		Console.WriteLine (parca [0] + " takes a number");
+		return false;
+	}
+
 	// A click on a button wired to that public method of the object's script.
 	static void Tikla (string[] parca) {
 		var nesne = GameObject.Find (parca [0]);
 		if (nesne == null) {
 			Console.WriteLine ("no object " + parca [0] + " in this scene");
-			return;
-		}
-		if (parca.Length < 2) {
-			Console.WriteLine ("a click names an object and its method");
 			return;
 		}
 		MethodInfo metot = null;

@@ -154,16 +154,16 @@ maxSpeed= 2000;
 			audio.pitch=0.6f;
 		// Pitch follows last frame's speed; for example, a speed of 8 gives 8/4 + 0.6 = 2.6.
 		audio.pitch = (currentSpeed) / 4f + 0.6f;
-		// The slider runs from 0 to 1. This frame's display uses the fuel value before it is
-		// clamped to the range 0 to 100 below.
-		benzinGosterge.value = (benzin) / 100f;
-		benzinText.text = "%" + benzin.ToString ("0");
 		if (benzin < 0) {
 			benzin = 0;
 		}
 		if (benzin > 100) {
 			benzin = 100;
 		}
+		// The slider runs from 0 to 1. The fuel is shown after it is clamped to the range 0 to
+		// 100 above.
+		benzinGosterge.value = (benzin) / 100f;
+		benzinText.text = "%" + benzin.ToString ("0");
 		// The time-scale check makes `oyunuBitir` run only once, because it sets the time scale to
 		// 0.
 		if (benzin == 0 && Time.timeScale != 0) {
