@@ -46,7 +46,6 @@ public static class Program {
 		if (parca.Length == 1)
 			parca = new[] { parca [0], "" };
 		int kareler = 1;
-		var araba = GameObject.FindWithTag ("araba");
 		switch (parca [0]) {
 		case "wait":
 			if (SayiOku (parca, out var saniye))
@@ -67,6 +66,7 @@ public static class Program {
 		case "land":
 		case "lift":
 			// Contacts and velocities come from the physics, which stands still while time does.
+			var araba = GameObject.FindWithTag ("araba");
 			if (araba == null)
 				Console.WriteLine ("no car in this scene");
 			else if (Time.timeScale == 0)
