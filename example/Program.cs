@@ -21,16 +21,18 @@ public static class Program {
 		Application.quitting += () => bitti = true;
 	}
 
-	public static void Main (string[] args) {
-		Ac (args.Length > 0 ? args [0] : "Menu");
+	public static void Main () {
+		Ac ("Menu");
 		Console.Write (Ekran ());
 		string satir;
 		while (!bitti && (satir = Console.ReadLine ()) != null) {
 			if (Komut (satir))
 				Console.Write (Ekran ());
 		}
-		if (bitti)
-			Console.WriteLine ("== quit");
+		// The end of input is the window closing: the game quits, as Unity's does.
+		if (!bitti)
+			Application.Quit ();
+		Console.WriteLine ("== quit");
 	}
 
 	public static void Ac (string sahne) {

@@ -73,4 +73,25 @@ public class MenuTestleri : OyunTesti {
 		Assert.True (Program.bitti);
 		Assert.Contains ("altinSayiPref=700", File.ReadAllLines (prefsDosyasi));
 	}
+
+	[Fact]
+	public void GirdiBitinceOyunKapanirVeKaydeder () {
+		File.Delete (prefsDosyasi);
+		PlayerPrefs.SetInt ("altinSayiPref", 80000);
+		var cikti = new StringWriter ();
+		var eskiCikti = Console.Out;
+		var eskiGirdi = Console.In;
+		Console.SetOut (cikti);
+		Console.SetIn (new StringReader ("MEnuButonlar menuButonlar garaj\nGaraj sagButton\nGaraj sagButton\nGaraj arabaSatinAl\n"));
+		try {
+			Program.Main ();
+		} finally {
+			Console.SetOut (eskiCikti);
+			Console.SetIn (eskiGirdi);
+		}
+		Assert.EndsWith ("== quit" + Environment.NewLine, cikti.ToString ());
+		var kayit = File.ReadAllLines (prefsDosyasi);
+		Assert.Contains ("hondaAlindiPref=1", kayit);
+		Assert.Contains ("altinSayiPref=40000", kayit);
+	}
 }
