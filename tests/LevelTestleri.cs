@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -112,18 +110,11 @@ public class LevelTestleri : OyunTesti {
 	[InlineData (1, "wait 34", "Benzin bitti", "bitisTurkce")]
 	public void TurKazaVeyaBenzinleBirKezBiter (int turkce, string son, string bitis, string panel) {
 		PlayerPrefs.SetInt ("dilTurkcemi", turkce);
-		var cikti = new StringWriter ();
-		var eski = Console.Out;
-		Console.SetOut (cikti);
-		try {
-			Ac ("Level5", "aracSecmeManager secilenArabaCiksin sahin", "down GazButon", son);
-		} finally {
-			Console.SetOut (eski);
-		}
+		var cikti = Cikti (() => Ac ("Level5", "aracSecmeManager secilenArabaCiksin sahin", "down GazButon", son));
 		Assert.Equal (bitis, Yazi ("bitisText"));
 		Assert.NotNull (Bul (panel));
 		Assert.Equal (0, Time.timeScale);
-		Assert.Contains ("Interstitial ad shown", cikti.ToString ());
+		Assert.Contains ("Interstitial ad shown", cikti);
 		Assert.Equal (1, MEnuButonlar.reklamSayac);
 		Oyna ("wait 1", "enter ter");
 		Assert.Equal (1, MEnuButonlar.reklamSayac);

@@ -58,15 +58,8 @@ public class MenuTestleri : OyunTesti {
 
 	[Fact]
 	public void StudyoSayfasiAcilirCikisKaydeder () {
-		var cikti = new StringWriter ();
-		var eski = Console.Out;
-		Console.SetOut (cikti);
-		try {
-			Ac ("Menu", "MEnuButonlar Facebook");
-		} finally {
-			Console.SetOut (eski);
-		}
-		Assert.Contains ("https://m.facebook.com/samplestudioofficial", cikti.ToString ());
+		var cikti = Cikti (() => Ac ("Menu", "MEnuButonlar Facebook"));
+		Assert.Contains ("https://m.facebook.com/samplestudioofficial", cikti);
 		File.Delete (prefsDosyasi);
 		PlayerPrefs.SetInt ("altinSayiPref", 700);
 		Oyna ("MEnuButonlar cikisButton");
@@ -78,18 +71,8 @@ public class MenuTestleri : OyunTesti {
 	public void GirdiBitinceOyunKapanirVeKaydeder () {
 		File.Delete (prefsDosyasi);
 		PlayerPrefs.SetInt ("altinSayiPref", 80000);
-		var cikti = new StringWriter ();
-		var eskiCikti = Console.Out;
-		var eskiGirdi = Console.In;
-		Console.SetOut (cikti);
-		Console.SetIn (new StringReader ("MEnuButonlar menuButonlar garaj\nGaraj sagButton\nGaraj sagButton\nGaraj arabaSatinAl\n"));
-		try {
-			Program.Main ();
-		} finally {
-			Console.SetOut (eskiCikti);
-			Console.SetIn (eskiGirdi);
-		}
-		Assert.EndsWith ("== quit" + Environment.NewLine, cikti.ToString ());
+		var cikti = Cikti (Program.Main, "MEnuButonlar menuButonlar garaj\nGaraj sagButton\nGaraj sagButton\nGaraj arabaSatinAl\n");
+		Assert.EndsWith ("== quit" + Environment.NewLine, cikti);
 		var kayit = File.ReadAllLines (prefsDosyasi);
 		Assert.Contains ("hondaAlindiPref=1", kayit);
 		Assert.Contains ("altinSayiPref=40000", kayit);

@@ -37,6 +37,22 @@ public abstract class OyunTesti {
 			Program.Komut (satir);
 	}
 
+	// What the game prints while it runs, reading the typed input given.
+	protected static string Cikti (Action calistir, string girdi = "") {
+		var cikti = new StringWriter ();
+		var eskiCikti = Console.Out;
+		var eskiGirdi = Console.In;
+		Console.SetOut (cikti);
+		Console.SetIn (new StringReader (girdi));
+		try {
+			calistir ();
+		} finally {
+			Console.SetOut (eskiCikti);
+			Console.SetIn (eskiGirdi);
+		}
+		return cikti.ToString ();
+	}
+
 	protected static GameObject Bul (string isim) {
 		return GameObject.Find (isim);
 	}
