@@ -234,6 +234,7 @@ public class Modifiye : MonoBehaviour {
 		araba =  Instantiate (secilenAraba, new Vector2 (0, 0), Quaternion.identity) as GameObject;
 		araba.name =secilenAraba.name;
 		HangiArac();
+		satinAlmaButonlariOptimizasyon();
 		sekmelerCanvas.gameObject.SetActive(true);
 		arabaOnTeker = GameObject.Find("on").GetComponent<SpriteRenderer>();
 		arabaArkaTeker = GameObject.Find("arka").GetComponent<SpriteRenderer>();

@@ -53,6 +53,10 @@ public class ModifiyeTestleri : OyunTesti {
 	public void ParcaAlinirArabayaKaydedilirHerYerdeGorunur (int sekme, string secim, string satinAl, int fiyat, string kayit, int parca, string nesne, string gorunum) {
 		PlayerPrefs.SetInt ("altinSayiPref", fiyat + 1);
 		PlayerPrefs.SetInt ("dobloAlindiPref", 1);
+		// A part chosen on one car is not bought for the next one opened.
+		Ac ("Modifiye", "Modifiye secilenArabaCiksin sahin", "Modifiye sekmeButon " + sekme, "Modifiye " + secim,
+			"Modifiye geriGel", "Modifiye secilenArabaCiksin doblo", "Modifiye " + satinAl);
+		Assert.Equal (fiyat + 1, PlayerPrefs.GetInt ("altinSayiPref"));
 		Ac ("Modifiye", "Modifiye secilenArabaCiksin doblo", "Modifiye sekmeButon " + sekme, "Modifiye " + secim);
 		Assert.Equal (gorunum, Gorunum (nesne));
 		Oyna ("Modifiye " + satinAl);
