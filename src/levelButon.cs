@@ -12,9 +12,8 @@ using UnityEngine.UI;
 
 public class levelButon : MonoBehaviour {
 	/// <summary>
-	/// These per-map thresholds are used for the purchase check and are also subtracted on
-	/// purchase. The dialog shows the separate literal in haritaFiyat, so the shown price and the
-	/// deducted amount match only while both values are equal.
+	/// These per-map thresholds are used for the purchase check, shown as the price in the
+	/// dialogs through haritaFiyat and subtracted on purchase.
 	/// </summary>
 	int istanbulGerekenKupa;
 	int parisGerekenKupa;
@@ -86,12 +85,12 @@ public class levelButon : MonoBehaviour {
 			if(kupaSayisi>=parisGerekenKupa){
 				hangiMapSatinAliniyor=2;
 				satisCanvas.gameObject.SetActive(true);
-				haritaFiyat=30;
+				haritaFiyat=parisGerekenKupa;
 				haritaIsim="Paris";
 				dilOptimize();
 			}
 			else{
-				haritaFiyat=30;
+				haritaFiyat=parisGerekenKupa;
 				yetersizCanvas.gameObject.SetActive(true);
 				dilOptimize();
 			}
@@ -100,12 +99,12 @@ public class levelButon : MonoBehaviour {
 			if(kupaSayisi>=londonGerekenKupa){
 				hangiMapSatinAliniyor=3;
 				satisCanvas.gameObject.SetActive(true);
-				haritaFiyat=50;
+				haritaFiyat=londonGerekenKupa;
 				haritaIsim="London";
 				dilOptimize();
 			}
 			else{
-				haritaFiyat=50;
+				haritaFiyat=londonGerekenKupa;
 				yetersizCanvas.gameObject.SetActive(true);
 				dilOptimize();
 			}
@@ -114,12 +113,12 @@ public class levelButon : MonoBehaviour {
 			if(kupaSayisi>=washingtonGerekenKupa){
 				hangiMapSatinAliniyor=4;
 				satisCanvas.gameObject.SetActive(true);
-				haritaFiyat=80;
+				haritaFiyat=washingtonGerekenKupa;
 				haritaIsim="New York";
 				dilOptimize();
 			}
 			else{
-				haritaFiyat=80;
+				haritaFiyat=washingtonGerekenKupa;
 				yetersizCanvas.gameObject.SetActive(true);
 				dilOptimize();
 			}
@@ -128,12 +127,12 @@ public class levelButon : MonoBehaviour {
 			if(kupaSayisi>=munihGerekenKupa){
 				hangiMapSatinAliniyor=5;
 				satisCanvas.gameObject.SetActive(true);
-				haritaFiyat=120;
+				haritaFiyat=munihGerekenKupa;
 				haritaIsim="Munih";
 				dilOptimize();
 			}
 			else{
-				haritaFiyat=120;
+				haritaFiyat=munihGerekenKupa;
 				yetersizCanvas.gameObject.SetActive(true);
 				dilOptimize();
 			}
