@@ -18,7 +18,7 @@ public class levelButon : MonoBehaviour {
 	int istanbulGerekenKupa;
 	int parisGerekenKupa;
 	int londonGerekenKupa;
-	int washingtonGerekenKupa;
+	int newYorkGerekenKupa;
 	int munihGerekenKupa;
 	/// <summary>
 	/// Element i belongs to Level(i+1). mapResimText reads indices 0 to 4, so at least five buttons
@@ -48,7 +48,7 @@ public class levelButon : MonoBehaviour {
 		istanbulGerekenKupa = 0;
 		parisGerekenKupa = 30;
 		londonGerekenKupa = 50;
-		washingtonGerekenKupa = 80;
+		newYorkGerekenKupa = 80;
 		munihGerekenKupa = 120;
 		// This is written on every Start, so the first map is always unlocked whatever the saved
 		// data holds.
@@ -110,15 +110,15 @@ public class levelButon : MonoBehaviour {
 			}
 		}
 		if(levelIsim=="Level4"&&PlayerPrefs.GetInt("Level4")==0){
-			if(kupaSayisi>=washingtonGerekenKupa){
+			if(kupaSayisi>=newYorkGerekenKupa){
 				hangiMapSatinAliniyor=4;
 				satisCanvas.gameObject.SetActive(true);
-				haritaFiyat=washingtonGerekenKupa;
+				haritaFiyat=newYorkGerekenKupa;
 				haritaIsim="New York";
 				dilOptimize();
 			}
 			else{
-				haritaFiyat=washingtonGerekenKupa;
+				haritaFiyat=newYorkGerekenKupa;
 				yetersizCanvas.gameObject.SetActive(true);
 				dilOptimize();
 			}
@@ -165,7 +165,7 @@ public class levelButon : MonoBehaviour {
 			}
 			if(hangiMapSatinAliniyor==4){
 				PlayerPrefs.SetInt("Level4",1);
-				kupaSayisi-=washingtonGerekenKupa;
+				kupaSayisi-=newYorkGerekenKupa;
 				PlayerPrefs.SetInt("kupaSayisiPref",kupaSayisi);
 				mapResimText();
 				satisCanvas.gameObject.SetActive(false);
