@@ -133,7 +133,7 @@ public class Modifiye : MonoBehaviour {
 		Time.timeScale =1;
 		target = 1;
 		olanAltin = PlayerPrefs.GetInt("altinSayiPref");
-		renkFiyati = 500;//renk fiyatý
+		renkFiyati = 500;//renk fiyatı
 		hangiArabalarMevcut();
 		olanAltinText.text = olanAltin.ToString();
 
@@ -304,7 +304,7 @@ public class Modifiye : MonoBehaviour {
 
 	//COLOR
 	public void renkSecimi(int kacinciRenk) {
-		//BUTONA TIKLAYINCA BURASI ÇALIÞIYOR TÜM ARAÇLAR ÝÇÝN AYNI! BU RENK SEÇME BÖLÜMÜ SADECE RENKLERÝN HEPSÝNÝ KAPSIYOR!
+		//BUTONA TIKLAYINCA BURASI ÇALIŞIYOR TÜM ARAÇLAR İÇİN AYNI! BU RENK SEÇME BÖLÜMÜ SADECE RENKLERİN HEPSİNİ KAPSIYOR!
 		if (kacinciRenk == 0) {
 			renkSatinAlButonu.GetComponentInChildren<Text>().text ="500";
 			rend.material=beyazRenk;
@@ -361,7 +361,7 @@ public class Modifiye : MonoBehaviour {
 		}
 	}
 	public void renkSatinAl(){
-		//satýn almaca sað buttona týklandýðýndaki olaylar...
+		//satın almaca sağ buttona tıklandığındaki olaylar...
 		if(olanAltin >= renkFiyati){
 			olanAltin-=renkFiyati;
 			PlayerPrefs.SetInt("altinSayiPref",olanAltin);
@@ -374,7 +374,7 @@ public class Modifiye : MonoBehaviour {
 		}
 	}
 	private void aracHangiRenk(){
-		//modifiye açýldýðýnda arabanýn rengi ne ise onu berabere gösterecek kuruluþ.
+		//modifiye açıldığında arabanın rengi ne ise onu berabere gösterecek kuruluş.
 		if(renkKayit == 0){
 			rend.material=beyazRenk;
 		}
@@ -403,7 +403,7 @@ public class Modifiye : MonoBehaviour {
 				tekerlekButtonlar[x].interactable = true;
 			}
 		}
-		//tekerler için hazýrladýðým script.
+		//tekerler için hazırladığım script.
 		if(hangiTeker == 0){
 			tekerSatinAlButonu.GetComponentInChildren<Text>().text ="5,000";
 			secilenTeker = hangiTeker;
@@ -622,7 +622,7 @@ public class Modifiye : MonoBehaviour {
 				ruzgarlikButonlar[x].interactable = true;
 			}
 		}
-		//rüzgarlýklar için
+		//rüzgarlıklar için
 		if(hangiRuzgarlik == 1){
 			ruzgarlikSatinAlButonu.GetComponentInChildren<Text>().text ="30,000";
 			secilenRuzgarlik = hangiRuzgarlik;
@@ -743,7 +743,7 @@ public class Modifiye : MonoBehaviour {
 
 
 
-	//ETÝKET
+	//ETİKET
 	public void yapiskanSec(int hangiYapiskan){
 		for(int x =0;x < yapiskanButtonlar.Length;x++){
 			if(x == hangiYapiskan-1){
@@ -752,7 +752,7 @@ public class Modifiye : MonoBehaviour {
 				yapiskanButtonlar[x].interactable = true;
 			}
 		}
-		////yapýþkanlar için hazýrladýðým script
+		////yapışkanlar için hazırladığım script
 		if(hangiYapiskan == 1){
 			yapiskanSatinAlButonu.GetComponentInChildren<Text>().text ="10,000";
 			secilenYapiskan = hangiYapiskan;
@@ -1098,7 +1098,7 @@ public class Modifiye : MonoBehaviour {
 
 	}
 	private void AracYapiskanPlayerPrefsKaydet(){
-		//yapýþkan seçimini playerprefse kaydediyor..
+		//yapışkan seçimini playerprefse kaydediyor..
 		if(araba.name == "sahin"){
 			PlayerPrefs.SetInt("sahinYapiskanKayit" , yapiskanKayit);
 		}
@@ -1128,7 +1128,7 @@ public class Modifiye : MonoBehaviour {
 		}
 	}
 	private void satinAlmaButonlariOptimizasyon(){
-		//bütün satýn alma butonlarýný yakalayýp hepsini standart hale getiriyor.
+		//bütün satın alma butonlarını yakalayıp hepsini standart hale getiriyor.
 		renkSatinAlButonu.interactable = false;
 		tekerSatinAlButonu.interactable = false;
 		ruzgarlikSatinAlButonu.interactable = false;
