@@ -62,7 +62,7 @@ public static class Sahneler {
 	static void Galeri () {
 		var garaj = Nesne ("Garaj").AddComponent<Garaj> ();
 		Ata (garaj, Arabalar (), Parcalar ());
-		for (int i = 0; i < 9; i++)
+		for (int i = 0; i < arabaIsimleri.Length; i++)
 			Ata (garaj, arabaAlanlari [i] + "Fiyat", arabaFiyatlari [i]);
 		Yazi ("olanAltinText");
 		garaj.fiyatisimpanel = Panel ("fiyatisimpanel");
@@ -92,7 +92,7 @@ public static class Sahneler {
 		modifiye.sahipOlunanArabalarCanvas = Panel ("sahipOlunanArabalarCanvas");
 		modifiye.sahipOldugunuzAraclarText = Yazi ("sahipOldugunuzAraclarText", modifiye.sahipOlunanArabalarCanvas);
 		modifiye.Butonlar = new GameObject[10];
-		for (int i = 0; i < 9; i++)
+		for (int i = 0; i < arabaIsimleri.Length; i++)
 			modifiye.Butonlar [i + 1] = Buton (arabaIsimleri [i] + "Buton", modifiye.sahipOlunanArabalarCanvas, "Modifiye secilenArabaCiksin " + arabaIsimleri [i]).gameObject;
 		var hersey = modifiye.herseyCanvas = Panel ("herseyCanvas", null, false);
 		modifiye.sekmelerCanvas = Panel ("sekmelerCanvas", hersey, false);
@@ -116,8 +116,8 @@ public static class Sahneler {
 		Ata (secme, Parcalar ());
 		secme.sahipOlunanArabalarCanvas = Panel ("sahipOlunanArabalarCanvas");
 		secme.sahipOlanAraclarText = Yazi ("sahipOlanAraclarText", secme.sahipOlunanArabalarCanvas);
-		secme.Butonlar = new GameObject[9];
-		for (int i = 0; i < 9; i++)
+		secme.Butonlar = new GameObject[arabaIsimleri.Length];
+		for (int i = 0; i < arabaIsimleri.Length; i++)
 			secme.Butonlar [i] = Buton (arabaIsimleri [i] + "Buton", secme.sahipOlunanArabalarCanvas, "aracSecmeManager secilenArabaCiksin " + arabaIsimleri [i]).gameObject;
 		secme.oyunBittiCanvas = Panel ("oyunBittiCanvas", null, false);
 		secme.bitisText = Yazi ("bitisText", secme.oyunBittiCanvas);
@@ -168,8 +168,8 @@ public static class Sahneler {
 		var altin = Toplanan ("altin");
 		var kupa = Toplanan ("kupa");
 		var benzinBidon = Toplanan ("benzinBidon");
-		var arabalar = new GameObject[9];
-		for (int i = 0; i < 9; i++) {
+		var arabalar = new GameObject[arabaIsimleri.Length];
+		for (int i = 0; i < arabaIsimleri.Length; i++) {
 			var araba = SceneManager.Prefab (Nesne (arabaIsimleri [i], "araba"));
 			araba.AddComponent<SpriteRenderer> ();
 			araba.AddComponent<Rigidbody2D> ();
@@ -218,7 +218,7 @@ public static class Sahneler {
 	// As the inspector would: each asset into the script's field of its name; a car into the
 	// field that the scripts name it by.
 	static void Ata (MonoBehaviour betik, Object[] arabalar, Object[] parcalar) {
-		for (int i = 0; i < 9; i++)
+		for (int i = 0; i < arabaIsimleri.Length; i++)
 			Ata (betik, arabaAlanlari [i], arabalar [i]);
 		Ata (betik, parcalar);
 	}

@@ -141,7 +141,7 @@ namespace UnityEngine.SceneManagement {
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
 			foreach (var body in Live<Rigidbody2D> ())
-				body.transform.position += (Vector3)(body.velocity * Time.deltaTime);
+				body.transform.position += body.velocity * Time.deltaTime;
 			var scripts = Live<MonoBehaviour> ();
 			foreach (var script in scripts) {
 				if (script && !script.started) {
